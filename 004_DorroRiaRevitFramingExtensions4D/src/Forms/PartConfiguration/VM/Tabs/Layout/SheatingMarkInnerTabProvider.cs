@@ -1,0 +1,34 @@
+using DorroRia.Revit.FramingExtensions4D.Classes.Utils;
+
+using System.Text;
+
+using System.Xml.Serialization;
+
+
+namespace DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Inner sheathing marking tab, using the inner layout pictures.
+    /// </summary>
+    public class SheatingMarkInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+
+        public SheatingMarkInnerTabProvider()
+        {
+            this.TAG = "SheatingMarkTab";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+
+            BaseImagePath = "pack://application:,,,/DorroRia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab1";
+
+
+            // Must follow the image field assignments.
+            SetDefaultImages();
+        }
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+        
+    }
+}
