@@ -86,9 +86,8 @@ namespace DorroRia.Utilities.ColorUtilities
                 m = L + L - v;
                 sv = (v - m) / v;
                 // The hue wheel is split into six sextants. H = 0.5 gives 3.0, so sextant 3 and
-                // fract 0 (cyan toward blue). H = 1.0 gives sextant 6, which no case matches, so
-                // r, g and b all stay at L and the result is gray.
-                H *= 6.0;
+                // fract 0 (cyan toward blue). H = 1.0 wraps to sextant 0, the same hue as 0.0 (red).
+                H = H * 6.0 % 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
                 vsf = v * sv * fract;

@@ -1,0 +1,9 @@
+namespace DorroRia.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// A face of an element's geometry.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}

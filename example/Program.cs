@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using DorroRia.Geometry;
+using DorroRia.Utilities.AppDomainUtils;
+
+namespace DorroRia.Example
+{
+    public class ExampleSettings
+    {
+        public string Tool { get; set; }
+        public double Spacing { get; set; }
+    }
+
+    /// <summary>
+    /// Does what the host and the add-in's start-up do for the parts: the host is the RevitAPI
+    /// stand-in.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            var application = new UIControlledApplication();
+            ConfigAppDomain.InitAppDomain("en", "DorroRiaExample", "Framing", "http://localhost/help");
+
+            ApplicationData.SetLibraryPaths(application, "Framing", "/opt/framing/library");
+            foreach (var path in application.ControlledApplication.GetLibraryPaths())
+                Console.WriteLine("Library path: " + path.Key + " = " + path.Value);
+
+            ApplicationData.SerializeXml(new ExampleSettings { Tool = "Walls", Spacing = 0.6 }, "example.xml");
+            var settings = (ExampleSettings)ApplicationData.DeserializeXml(typeof(ExampleSettings), "example.xml");
+            Console.WriteLine("Settings read back: Tool=" + settings.Tool + ", Spacing=" + settings.Spacing + " (" + ApplicationData.GetFilePath("example.xml") + ")");
+
+            var line = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(10, 0, 0));
+            var lines = new[] { line, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(10, 0, 0)) }.Distinct(new LineComparer()).ToList();
+            Console.WriteLine("Lines left of two equal ones: " + lines.Count + " " + lines[0].GetEndPoint(0) + " - " + lines[0].GetEndPoint(1));
+        }
+    }
+}
