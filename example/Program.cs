@@ -3,6 +3,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using DorroRia.Geometry;
+using DorroRia.SmartBrowser.Mui;
 using DorroRia.Utilities.AppDomainUtils;
 
 namespace DorroRia.Example
@@ -11,6 +12,20 @@ namespace DorroRia.Example
     {
         public string Tool { get; set; }
         public double Spacing { get; set; }
+    }
+
+    /// <summary>
+    /// A small form of the add-in: its texts are codes of this assembly's ML strings.
+    /// </summary>
+    public class WallSettingsForm : System.Windows.Forms.Form
+    {
+        public readonly System.Windows.Forms.Button Apply = new System.Windows.Forms.Button { Text = "exampleCaptionApply" };
+
+        public WallSettingsForm()
+        {
+            Text = "exampleCaptionWallSettings";
+            Controls.Add(Apply);
+        }
     }
 
     /// <summary>
@@ -35,6 +50,12 @@ namespace DorroRia.Example
             var line = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(10, 0, 0));
             var lines = new[] { line, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(10, 0, 0)) }.Distinct(new LineComparer()).ToList();
             Console.WriteLine("Lines left of two equal ones: " + lines.Count + " " + lines[0].GetEndPoint(0) + " - " + lines[0].GetEndPoint(1));
+
+            using (var form = new WallSettingsForm())
+            {
+                SmartBrowserMui.SetControlsText(form);
+                Console.WriteLine("Localized form: " + form.Text + " / " + form.Apply.Text);
+            }
         }
     }
 }

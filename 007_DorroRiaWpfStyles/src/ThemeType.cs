@@ -1,0 +1,10 @@
+namespace DorroRia.Wpf.Styles;
+
+/// <summary>
+/// The kinds of theme.
+/// </summary>
+public enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,8 @@
+namespace DorroRia.Wpf.Styles;
+
+/// <summary>
+/// Created by the preloader only so that this library loads early.
+/// </summary>
+public class WpfStylesPreload
+{
+}
