@@ -57,13 +57,12 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms
             "WallFraming", "OpeningFrame");
         public TreeNodeInfoVM WallFraming { get => _wallFraming; set => _wallFraming = value; }
         /// <summary>
-        /// Unlike the other nodes, the fourth argument here is a full pack URI rather than a short
-        /// preview key. Code that builds preview keys by prefixing this value (as GetFloorInfo
-        /// does) produces a prefixed URI string for this node.
+        /// Like the other nodes, the fourth argument is a short preview key, which GetFloorInfo
+        /// and GetRoofInfo prefix (for example "FloorWindowFraming").
         /// </summary>
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
             "pack://application:,,,/DorroRia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
-            "WindowFraming", "pack://application:,,,/DorroRia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming", "WindowFraming");
         public TreeNodeInfoVM WindowFraming { get => _windowFraming; set => _windowFraming = value; }
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),
             "pack://application:,,,/DorroRia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",

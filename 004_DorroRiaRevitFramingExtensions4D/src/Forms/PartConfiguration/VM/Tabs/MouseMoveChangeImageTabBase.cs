@@ -39,6 +39,8 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 
         public MouseMoveChangeImageTabBase(DorroRia.Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<DorroRia.CommonControls.UI.TreeConfiguration.Classes.TreeViewTabProviderWithAddRemove> addTabAction, DorroRia.Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<DorroRia.CommonControls.UI.TreeConfiguration.Classes.TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)     {      }
 
+        public MouseMoveChangeImageTabBase(DorroRia.Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<DorroRia.CommonControls.UI.TreeConfiguration.Classes.TreeViewTabProviderWithAddRemove> addTabAction, DorroRia.Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<DorroRia.CommonControls.UI.TreeConfiguration.Classes.TreeViewTabProviderWithAddRemove> removeTabAction, DorroRia.Wpf.Extensions.EventsHandlers.WeakAction.WeakFunc<bool> canAddTab, DorroRia.Wpf.Extensions.EventsHandlers.WeakAction.WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab) { }
+
         /// <summary>
         /// Shows the unparameterised pictures "&lt;name&gt;_3D.png" and "&lt;name&gt;_2D.png". Call
         /// it again after BaseImagePath or BaseImageName changes, and whenever the host type or

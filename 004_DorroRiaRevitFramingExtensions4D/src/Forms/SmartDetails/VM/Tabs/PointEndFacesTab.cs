@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using DorroRia.CommonControls.UI.TreeConfiguration.Classes;
 using DorroRia.Revit.FramingExtensions4D.Classes.Utils;
+using DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using DorroRia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace DorroRia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

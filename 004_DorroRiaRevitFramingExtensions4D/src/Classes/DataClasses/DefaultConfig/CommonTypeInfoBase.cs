@@ -1,0 +1,14 @@
+namespace DorroRia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
+{
+    /// <summary>
+    /// Identity and size of a member type used by a configuration.
+    /// </summary>
+    public class CommonTypeInfoBase
+    {
+        public string TypeName { get; set; }
+        public string TypeFamilyName { get; set; }
+        public string TypeUID { get; set; }
+        public double Width { get; set; }
+        public double Depth { get; set; }
+    }
+}

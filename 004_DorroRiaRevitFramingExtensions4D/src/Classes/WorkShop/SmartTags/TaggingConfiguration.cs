@@ -1,0 +1,9 @@
+namespace DorroRia.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags
+{
+    /// <summary>
+    /// Configuration that determines how and where elements are tagged.
+    /// </summary>
+    public class TaggingConfiguration
+    {
+    }
+}
