@@ -3,6 +3,11 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using DorroRia.Geometry;
+using DorroRia.Revit.FramingExtensions4D;
+using DorroRia.Revit.FramingExtensions4D.Classes.DataClasses;
+using DorroRia.Revit.FramingExtensions4D.Forms;
+using DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using DorroRia.SmartBrowser.Mui;
 using DorroRia.Utilities.AppDomainUtils;
 
@@ -56,6 +61,16 @@ namespace DorroRia.Example
                 SmartBrowserMui.SetControlsText(form);
                 Console.WriteLine("Localized form: " + form.Text + " / " + form.Apply.Text);
             }
+
+            GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.FloorFrame;
+            var tree = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+            var nodes = new[] { tree.CommonSettings, tree.WallFraming, tree.WindowFraming, tree.DoorFraming, tree.OpeningFraming, tree.LConnection, tree.TConnection, tree.FConnection, tree.VConnection, tree.Ridge, tree.Nogging, tree.Nogging2, tree.VerticalNogging, tree.CutOpenings, tree.HorAdditionalElements, tree.VertHolesElements, tree.DetailsOnStud, tree.DetailsOnHorElements, tree.VerAdditionalElements, tree.Brace };
+            Console.WriteLine("Floor configuration tree: " + string.Join(", ", nodes.Where(n => n.IsVisible).Select(n => n.DisplayName)));
+
+            var tab = new ConnectionTabProvider();
+            Console.WriteLine("Tab picture: " + tab.TabInnerImage);
+            tab.MouseEnterCommand.Execute(new UiGroupCaption { DisplayImage = "A", DisplayImageSecondary = "A" });
+            Console.WriteLine("Tab picture on hover: " + tab.TabInnerImage);
         }
     }
 }

@@ -70,7 +70,7 @@ namespace DorroRia.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch { return false; }
 
             return true;
         }
