@@ -59,13 +59,13 @@ namespace DorroRia.Tests
         public void SetViewName_RetriesATakenNameWithNumbersAndReportsIt()
         {
             var document = new Document();
-            document.Add(new View()).Name = "A-Plan";
+            document.Add(new View()).Name = "W-Section 12";
             var view = document.Add(new View());
             AssemblyErrorLoger.Items.Clear();
 
-            Assert.False(new ViewConfigItem().SetViewName(view, "Plan", "A-", true));
-            Assert.Equal("A-Plan1", view.Name);
-            Assert.Equal((ReportItemType.Error, (Element)view, "The view name \"A-Plan\" could not be set."), Assert.Single(AssemblyErrorLoger.Items));
+            Assert.False(new ViewConfigItem().SetViewName(view, "Section 12", "W-", true));
+            Assert.Equal("W-Section 1", view.Name);
+            Assert.Equal((ReportItemType.Error, (Element)view, "The view name \"W-Section 12\" could not be set."), Assert.Single(AssemblyErrorLoger.Items));
         }
 
         [Fact]
@@ -74,9 +74,11 @@ namespace DorroRia.Tests
             var document = new Document();
             document.Add(new View()).Name = "Plan";
             var view = document.Add(new View());
+            AssemblyErrorLoger.Items.Clear();
 
             Assert.False(new ViewConfigItem().SetViewName(view, "Plan"));
             Assert.Equal("", view.Name);
+            Assert.Equal((ReportItemType.Error, (Element)view, "The view name \"Plan\" could not be set."), Assert.Single(AssemblyErrorLoger.Items));
         }
     }
 }

@@ -50,14 +50,12 @@ namespace DorroRia.Revit.FramingExtensions4D.Classes.WorkShop
                             }
                             catch
                             {
-                                // After an exception the suffix goes onto the unstripped name:
-                                // "Plan 12" gives "Plan 121".
-                                newName = name + i.ToString();
+                                newName = ( n[n.Length - 1] != ' ' ? n + " " : n ) + i.ToString();
                             }
                         }
                     }
                     else
-                        view.SetViewName( viewNamePrefix + name );
+                        try { view.SetViewName( viewNamePrefix + name ); } catch { }
 
                     // This compares against the requested name, so a numbered suffix accepted by
                     // the retry loop still yields false and an error entry.
@@ -70,7 +68,7 @@ namespace DorroRia.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { return false; }
+            catch { }
 
             return true;
         }
