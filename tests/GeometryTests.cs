@@ -14,22 +14,13 @@ namespace DorroRia.Tests
         private static Line L(double x0, double x1) => Line.CreateBound(new XYZ(x0, 0, 0), new XYZ(x1, 0, 0));
 
         [Fact]
-        public void DistinctDropsTheRepeatedLine()
-        {
-            var lines = new[] { L(0, 1), L(0, 1), L(0, 2) };
-
-            Assert.Equal(2, lines.Distinct(new LineComparer()).Count());
-        }
-
-        [Fact]
-        public void ReversedLinesAreEqualButHashApart()
+        public void DistinctDropsTheRepeatedLineAndKeepsTheReversedOne()
         {
             var comparer = new LineComparer();
+            var lines = new[] { L(0, 1), L(0, 1), L(1, 0) };
 
-            Assert.True(comparer.Equals(L(0, 1), L(1, 0)));
-            Assert.False(comparer.Equals(L(0, 1), L(0, 2)));
-            Assert.Equal(comparer.GetHashCode(L(0, 1)), comparer.GetHashCode(L(0, 1)));
-            Assert.NotEqual(comparer.GetHashCode(L(0, 1)), comparer.GetHashCode(L(1, 0)));
+            Assert.Equal(2, lines.Distinct(comparer).Count());
+            Assert.False(comparer.Equals(L(0, 1), L(1, 0)));
         }
 
         [Fact]

@@ -5,7 +5,8 @@ namespace DorroRia.Geometry
     public static class LineUtils
     {
         /// <summary>
-        /// True when both ends match, in the same or in the reversed order.
+        /// True when the start points match and the end points match; a reversed line is not equal,
+        /// as LineComparer hashes the end points in order.
         /// </summary>
         public static bool AreLinesEqual(Line line1, Line line2)
         {
@@ -14,7 +15,7 @@ namespace DorroRia.Geometry
             XYZ b0 = CurveUtils.GetEndPoint(line2, 0);
             XYZ b1 = CurveUtils.GetEndPoint(line2, 1);
 
-            return (a0.IsAlmostEqualTo(b0) && a1.IsAlmostEqualTo(b1)) || (a0.IsAlmostEqualTo(b1) && a1.IsAlmostEqualTo(b0));
+            return a0.IsAlmostEqualTo(b0) && a1.IsAlmostEqualTo(b1);
         }
     }
 }
