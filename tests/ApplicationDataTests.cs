@@ -59,6 +59,11 @@ namespace DorroRia.Tests
             File.WriteAllText(path, "x");
             Assert.Equal(path, GetFileName("set.xml", true));
             Assert.False(File.Exists(path));
+
+            string folder = Path.Combine(AppData, "DorroRiaTests", "In");
+            string inSub = GetFileNameInFolder(Path.Combine("sub", "set.xml"), folder, FileExistsAction.None);
+            File.WriteAllText(inSub, "x");
+            Assert.Equal(Path.Combine(folder, "sub", "set1.xml"), GetFileNameInFolder(Path.Combine("sub", "set.xml"), folder, FileExistsAction.AddIndex));
         }
 
         [Fact]
@@ -94,6 +99,7 @@ namespace DorroRia.Tests
             Assert.Null(DeserializeXmlFromPath(typeof(Settings), path, true));
             Assert.ThrowsAny<InvalidOperationException>(() => DeserializeXmlFromPath(typeof(Settings), path));
             Assert.Null(DeserializeXml(typeof(Settings), "bad.xml", true));
+            Assert.ThrowsAny<InvalidOperationException>(() => DeserializeXml(typeof(Settings), "bad.xml", false));
         }
 
         [Fact]

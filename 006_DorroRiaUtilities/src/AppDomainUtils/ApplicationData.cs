@@ -268,7 +268,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                             do
                             {
                                 string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, fileName2);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName2);
                                 num2++;
                             }
                             while (File.Exists(result));
@@ -280,7 +280,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                             do
                             {
                                 string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, fileName);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName);
                                 num++;
                             }
                             while (File.Exists(result));
@@ -366,7 +366,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                             do
                             {
                                 string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, fileName2);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName2);
                                 num2++;
                             }
                             while (File.Exists(result));
@@ -378,7 +378,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                             do
                             {
                                 string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, fileName);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName);
                                 num++;
                             }
                             while (File.Exists(result));
@@ -502,7 +502,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                             do
                             {
                                 string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(folder, fileName2);
+                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName2);
                                 num2++;
                             }
                             while (File.Exists(result));
@@ -515,7 +515,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                             do
                             {
                                 string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(folder, fileName);
+                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName);
                                 num++;
                             }
                             while (File.Exists(result));
@@ -634,7 +634,7 @@ namespace DorroRia.Utilities.AppDomainUtils
                 else
                     return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
             }
 
