@@ -61,11 +61,12 @@ public class VisibilityVM : INotifyPropertyChanged
     /// <param name="from">The source instance to copy visibility values from.</param>
     public VisibilityVM(VisibilityVM from)
     {
-        // Only the three visibility flags are copied; IsMainGeomentryFrontReadOnly and
-        // IncludePrecastConcreateToConreate keep their defaults.
+        // Only the three visibility flags are copied; IsMainGeomentryFrontReadOnly follows them as
+        // SettingsChangeed sets it, and IncludePrecastConcreateToConreate keeps its default.
         Back = from.Back;
         Front = from.Front;
         Side = from.Side;
+        IsMainGeomentryFrontReadOnly = Side || Back;
     }
     #endregion
 

@@ -56,7 +56,8 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// <param name="viewModel">The view model.</param>
         public CollapsableAsyncMainView(AsyncMainViewModel viewModel, string title = null)
         {
-            // This may be null. It is written back to Title each time the window expands.
+            // This may be null; then the title shown at the first collapse is kept. It is written
+            // back to Title each time the window expands.
             _title = title;
 
             Preloader.Load();
@@ -172,6 +173,7 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
                 this.Width = _widthCollapsed;
                 (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
                 // The title is cleared while the window is collapsed to the narrow strip.
+                _title = _title ?? Title;
                 Title = "";
             }
         }
