@@ -23,7 +23,7 @@ public class VisibilityVM : INotifyPropertyChanged
     bool _back = false;
     bool _front = true;
     bool _side = true;
-    bool _isMainGeomentryFrontEnabled = true;
+    bool _isMainGeomentryFrontReadOnly = true;
 
     protected void OnPropertyChanged(string name)
     {
@@ -36,10 +36,10 @@ public class VisibilityVM : INotifyPropertyChanged
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        get => _isMainGeomentryFrontEnabled;
+        get => _isMainGeomentryFrontReadOnly;
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged("IsMainGeomentryFrontReadOnly");
         }
     }
@@ -148,8 +148,7 @@ public class VisibilityVM : INotifyPropertyChanged
     public VisibilityVM GetCopy()
     {
         // Shallow copy that also carries over the PropertyChanged subscribers of the source.
-        var result = (VisibilityVM)MemberwiseClone();
-        return result;
+        return (VisibilityVM)MemberwiseClone();
     }
     #endregion
 }

@@ -1222,17 +1222,17 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms
                                             {
                                                 continue;
                                             }
-                                            string name1 = this.GetTabName(this.Ct, nog.TAG, nog.GroupName, nog.StudsType, mt);
+                                            string nestedName = this.GetTabName(this.Ct, nog.TAG, nog.GroupName, nog.StudsType, mt);
                                             switch (nog)
                                             {
                                                 case NoggingInfoVM noggingProvider:
-                                                    nog.DisplayName = name1 + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingProvider.Index);
+                                                    nog.DisplayName = nestedName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingProvider.Index);
                                                     break;
                                                 case NoggingBlockVm noggingProvider:
-                                                    nog.DisplayName = name1 + noggingProvider.GetIndexString();
+                                                    nog.DisplayName = nestedName + noggingProvider.GetIndexString();
                                                     break;
                                                 default:
-                                                    nog.DisplayName = name1;
+                                                    nog.DisplayName = nestedName;
                                                     break;
                                             }
                                         }

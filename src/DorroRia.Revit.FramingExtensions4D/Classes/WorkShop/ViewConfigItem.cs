@@ -25,13 +25,13 @@ namespace DorroRia.Revit.FramingExtensions4D.Classes.WorkShop
                     {
                         string newName = name;
 
-                        string n = newName;
+                        string baseName = newName;
 
                         // Strips trailing digits (keeping at least one character), so "Plan 12"
                         // becomes "Plan " and retries read "Plan 1", "Plan 2" rather than "Plan
                         // 121".
-                        while ( n.Length > 1 && char.IsDigit( n[n.Length - 1] ) )
-                            n = n.Substring( 0, n.Length - 1 );
+                        while ( baseName.Length > 1 && char.IsDigit( baseName[baseName.Length - 1] ) )
+                            baseName = baseName.Substring( 0, baseName.Length - 1 );
 
                         // At most 50 attempts; each failed one queues the next numbered candidate,
                         // so the last candidate is never tried.
@@ -43,14 +43,14 @@ namespace DorroRia.Revit.FramingExtensions4D.Classes.WorkShop
                                 if ( view.GetViewName() == viewNamePrefix + newName )
                                     break;
 
-                                if ( n[n.Length - 1] != ' ' )
-                                    n += " ";
+                                if ( baseName[baseName.Length - 1] != ' ' )
+                                    baseName += " ";
 
-                                newName = n + i.ToString();
+                                newName = baseName + i.ToString();
                             }
                             catch
                             {
-                                newName = ( n[n.Length - 1] != ' ' ? n + " " : n ) + i.ToString();
+                                newName = ( baseName[baseName.Length - 1] != ' ' ? baseName + " " : baseName ) + i.ToString();
                             }
                         }
                     }
