@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DorroRia.CommonControls.UI.TreeConfiguration.Classes;
+using DorroRia.Revit.FramingExtensions4D.Classes.DataClasses;
 using DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using System.Windows.Input;
 using DorroRia.Wpf.Extensions.Base;
@@ -73,8 +74,8 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 
         /// <summary>
         /// Rewrites the resource folder for the current host type and tool. Floors (FRAME_HOST_TYPE
-        /// not 0) switch to ImagesFloorMetal or ImagesFloorWood. Non-floor hosts with the steel
-        /// tool switch to ImagesM. Anything else keeps BaseImagePath unchanged.
+        /// not WallFrame) switch to ImagesFloorMetal or ImagesFloorWood. Non-floor hosts with the
+        /// steel tool switch to ImagesM. Anything else keeps BaseImagePath unchanged.
         /// </summary>
         private string GetBaseImagePath()
         {
@@ -87,7 +88,7 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 toReplace = "pack://application:,,,/DorroRia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
 
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != 0)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -112,7 +113,7 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             }
             else
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != 0)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -202,20 +203,20 @@ namespace DorroRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 if (param != null)
                 {
-                    if (param is UiGroupCaption)
+                    if (param is UiGroupCaption caption)
                     {
-                        if (!string.IsNullOrWhiteSpace((param as UiGroupCaption).DisplayImage))
+                        if (!string.IsNullOrWhiteSpace(caption.DisplayImage))
                         {
-                            SetPrimaryImage((param as UiGroupCaption).DisplayImage);
+                            SetPrimaryImage(caption.DisplayImage);
                         }
                         else
                         {
                             SetPrimaryImage("");
                         }
 
-                        if (!string.IsNullOrWhiteSpace((param as UiGroupCaption).DisplayImageSecondary))
+                        if (!string.IsNullOrWhiteSpace(caption.DisplayImageSecondary))
                         {
-                            SetSecondaryImage((param as UiGroupCaption).DisplayImageSecondary);
+                            SetSecondaryImage(caption.DisplayImageSecondary);
                         }
                         else
                         {
