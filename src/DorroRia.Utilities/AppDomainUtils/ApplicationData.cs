@@ -42,10 +42,10 @@ namespace DorroRia.Utilities.AppDomainUtils
         {
             string ApplicationConfigurationFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string Value = Resources.ApplicationData_ProductG78;
-            string Value2 = Resources.ApplicationData_SubProductG78;
-            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", Value);
-            string ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78", Value2);
+            string defaultCompanyName = Resources.ApplicationData_ProductG78;
+            string defaultComponentDisplayName = Resources.ApplicationData_SubProductG78;
+            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", defaultCompanyName);
+            string ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78", defaultComponentDisplayName);
             ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78_HACK", ComponentDisplayName);
 
             string FolderPath = Path.Combine(CompanyName, ComponentDisplayName);
@@ -72,8 +72,8 @@ namespace DorroRia.Utilities.AppDomainUtils
         {
             string ApplicationConfigurationFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string Value = Resources.ApplicationData_ProductG78;
-            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", Value);
+            string defaultCompanyName = Resources.ApplicationData_ProductG78;
+            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", defaultCompanyName);
 
             var subFolder = toolName;
             var folderPath = Path.Combine(CompanyName, subFolder);
@@ -100,8 +100,8 @@ namespace DorroRia.Utilities.AppDomainUtils
         {
             string ApplicationConfigurationFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string Value = Resources.ApplicationData_ProductG78;
-            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", Value);
+            string defaultCompanyName = Resources.ApplicationData_ProductG78;
+            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", defaultCompanyName);
             return Path.Combine(ApplicationConfigurationFolder, CompanyName);
         }
 
@@ -114,44 +114,43 @@ namespace DorroRia.Utilities.AppDomainUtils
             FileName = StringUtils.PrepareFileName(FileName);
             string ApplicationConfigurationFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string Value = Resources.ApplicationData_ProductG78;
-            string Value2 = Resources.ApplicationData_SubProductG78;
-            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", Value);
-            string ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78", Value2);
+            string defaultCompanyName = Resources.ApplicationData_ProductG78;
+            string defaultComponentDisplayName = Resources.ApplicationData_SubProductG78;
+            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", defaultCompanyName);
+            string ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78", defaultComponentDisplayName);
 
             // Wood framing, CLT and documentation sessions read a separate static sub-product key,
             // but they fall back to the resource default and not to the session value.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
-                ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78StaticFolder", Value2);
+                ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78StaticFolder", defaultComponentDisplayName);
 
             // Applied last, so it overrides even the static-folder choice above.
             ComponentDisplayName = ConfigAppDomain.GetValue("ApplicationData_SubProductG78_HACK", ComponentDisplayName);
 
-            string s = Path.Combine(CompanyName, ComponentDisplayName);
-            string s2 = Path.Combine(s, FileName);
+            string relativeFolder = Path.Combine(CompanyName, ComponentDisplayName);
+            string relativeFilePath = Path.Combine(relativeFolder, FileName);
 
             // Splitting again moves any subfolder in FileName into the directory part. For
             // example, "a\b.xml" becomes folder ...\a and file b.xml.
-            string FileName2 = Path.GetFileName(s2);
-            s = Path.GetDirectoryName(s2);
-            string path = Path.Combine(ApplicationConfigurationFolder, s);
+            string fileNameOnly = Path.GetFileName(relativeFilePath);
+            relativeFolder = Path.GetDirectoryName(relativeFilePath);
+            string path = Path.Combine(ApplicationConfigurationFolder, relativeFolder);
 
             if (!Directory.Exists(path))
             {
-                string[] array = s.Split('\\');
-                string text = ApplicationConfigurationFolder;
-                string[] array2 = array;
-                foreach (string path2 in array2)
+                string[] folderSegments = relativeFolder.Split('\\');
+                string mergedPath = ApplicationConfigurationFolder;
+                foreach (string folderSegment in folderSegments)
                 {
-                    text = Path.Combine(text, path2);
-                    if (!Directory.Exists(text))
+                    mergedPath = Path.Combine(mergedPath, folderSegment);
+                    if (!Directory.Exists(mergedPath))
                     {
-                        Directory.CreateDirectory(text);
+                        Directory.CreateDirectory(mergedPath);
                     }
                 }
             }
 
-            string result = path + "\\" + FileName2;
+            string result = path + "\\" + fileNameOnly;
             if (File.Exists(result))
             {
                 switch (fileExistsAction)
@@ -168,27 +167,27 @@ namespace DorroRia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int num2 = 1;
+                            int index = 1;
                             do
                             {
                                 // Indexes are built from the whole FileName without its extension,
                                 // and they start at 1. For example, a file "set.xml" tries
                                 // set1.xml, then set2.xml, and so on.
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(path, fileName2);
-                                num2++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(path, indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                         }
                         break;
                     case FileExistsAction.AddIndex:
                         {
-                            int num = 1;
+                            int index = 1;
                             do
                             {
-                                string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(path, fileName);
-                                num++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(path, indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                             break;
@@ -209,14 +208,14 @@ namespace DorroRia.Utilities.AppDomainUtils
             string workingPath = Path.Combine(ApplicationConfigurationFolder, Folder);
             if (!Directory.Exists(workingPath))
             {
-                string[] array = Folder.Split('\\');
-                string text = ApplicationConfigurationFolder;
-                for (int i = 0; i <= array.Length - 1; i++)
+                string[] folderSegments = Folder.Split('\\');
+                string mergedPath = ApplicationConfigurationFolder;
+                for (int i = 0; i <= folderSegments.Length - 1; i++)
                 {
-                    text = text + "\\" + array[i];
-                    if (!Directory.Exists(text))
+                    mergedPath = mergedPath + "\\" + folderSegments[i];
+                    if (!Directory.Exists(mergedPath))
                     {
-                        Directory.CreateDirectory(text);
+                        Directory.CreateDirectory(mergedPath);
                     }
                 }
             }
@@ -264,24 +263,24 @@ namespace DorroRia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int num2 = 1;
+                            int index = 1;
                             do
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName2);
-                                num2++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                         }
                         break;
                     case FileExistsAction.AddIndex:
                         {
-                            int num = 1;
+                            int index = 1;
                             do
                             {
-                                string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName);
-                                num++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                             break;
@@ -294,8 +293,8 @@ namespace DorroRia.Utilities.AppDomainUtils
 
         public static string GetToolNameFolderName()
         {
-            string Value = Resources.ApplicationData_ProductG78;
-            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", Value);
+            string defaultCompanyName = Resources.ApplicationData_ProductG78;
+            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", defaultCompanyName);
             return CompanyName;
         }
 
@@ -329,20 +328,20 @@ namespace DorroRia.Utilities.AppDomainUtils
         {
             string ApplicationConfigurationFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string Value = Resources.ApplicationData_ProductG78;
-            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", Value);
+            string defaultCompanyName = Resources.ApplicationData_ProductG78;
+            string CompanyName = ConfigAppDomain.GetValue("ApplicationData_ProductG78", defaultCompanyName);
 
             string workingPath = Path.Combine(ApplicationConfigurationFolder, CompanyName);
             if (!Directory.Exists(workingPath))
             {
-                string[] array = CompanyName.Split('\\');
-                string text = ApplicationConfigurationFolder;
-                for (int i = 0; i <= array.Length - 1; i++)
+                string[] folderSegments = CompanyName.Split('\\');
+                string mergedPath = ApplicationConfigurationFolder;
+                for (int i = 0; i <= folderSegments.Length - 1; i++)
                 {
-                    text = text + "\\" + array[i];
-                    if (!Directory.Exists(text))
+                    mergedPath = mergedPath + "\\" + folderSegments[i];
+                    if (!Directory.Exists(mergedPath))
                     {
-                        Directory.CreateDirectory(text);
+                        Directory.CreateDirectory(mergedPath);
                     }
                 }
             }
@@ -362,24 +361,24 @@ namespace DorroRia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int num2 = 1;
+                            int index = 1;
                             do
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName2);
-                                num2++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                         }
                         break;
                     case FileExistsAction.AddIndex:
                         {
-                            int num = 1;
+                            int index = 1;
                             do
                             {
-                                string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), fileName);
-                                num++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(workingPath, Path.GetDirectoryName(FileName), indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                             break;
@@ -408,14 +407,14 @@ namespace DorroRia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(folderpath))
             {
-                string[] array = folderToFile.Split('\\');
-                string text = ApplicationConfigurationFolder;
-                for (int i = 0; i <= array.Length - 1; i++)
+                string[] folderSegments = folderToFile.Split('\\');
+                string mergedPath = ApplicationConfigurationFolder;
+                for (int i = 0; i <= folderSegments.Length - 1; i++)
                 {
-                    text = text + "\\" + array[i];
-                    if (!Directory.Exists(text))
+                    mergedPath = mergedPath + "\\" + folderSegments[i];
+                    if (!Directory.Exists(mergedPath))
                     {
-                        Directory.CreateDirectory(text);
+                        Directory.CreateDirectory(mergedPath);
                     }
                 }
             }
@@ -497,13 +496,13 @@ namespace DorroRia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int num2 = 1;
+                            int index = 1;
 
                             do
                             {
-                                string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName2);
-                                num2++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                         }
@@ -511,12 +510,12 @@ namespace DorroRia.Utilities.AppDomainUtils
                         break;
                     case FileExistsAction.AddIndex:
                         {
-                            int num = 1;
+                            int index = 1;
                             do
                             {
-                                string fileName = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), fileName);
-                                num++;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), indexedFileName);
+                                index++;
                             }
                             while (File.Exists(result));
                             break;
