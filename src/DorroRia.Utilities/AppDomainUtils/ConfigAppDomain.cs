@@ -19,7 +19,7 @@ namespace DorroRia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG78.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.LibraryPathFull", "");
         }
         /// <summary>
         /// Określa ścieżkę do biblioteki komponentów
@@ -37,7 +37,7 @@ namespace DorroRia.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG78.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.LibraryPath", "");
         }
         /// <summary>
         /// Określa ścieżkę do biblioteki komponentów
@@ -58,7 +58,7 @@ namespace DorroRia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("DorroRia.Domain.LibraryPath", "").ToString();
+                return GetValue("DorroRia.Domain.LibraryPath", "");
             }
             catch { }
             return "";
@@ -71,7 +71,7 @@ namespace DorroRia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -185,7 +185,7 @@ namespace DorroRia.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG78.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -196,13 +196,13 @@ namespace DorroRia.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG78.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
             // Falls back to "tools4revit" when no name is stored.
-            return GetValue("PelreLiaRevitBidExtentionsG78.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -211,7 +211,7 @@ namespace DorroRia.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG78.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -220,7 +220,7 @@ namespace DorroRia.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG78.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG78.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

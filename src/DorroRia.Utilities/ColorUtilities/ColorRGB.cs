@@ -16,10 +16,10 @@ namespace DorroRia.Utilities.ColorUtilities
 
         public ColorRGB()
         {
-            this.R = (byte)255;
-            this.G = (byte)255;
-            this.B = (byte)255;
-            this.A = (byte)255;
+            this.R = 255;
+            this.G = 255;
+            this.B = 255;
+            this.A = 255;
         }
 
         public ColorRGB(Color value)
@@ -35,8 +35,7 @@ namespace DorroRia.Utilities.ColorUtilities
         /// </summary>
         public static implicit operator Color(ColorRGB rgb)
         {
-            Color c = Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-            return c;
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Color c)
@@ -131,14 +130,13 @@ namespace DorroRia.Utilities.ColorUtilities
 
             // Convert.ToByte rounds to the nearest value. For example, 0.5 * 255 = 127.5 gives
             // 128. A channel outside 0 to 1 throws OverflowException.
-            ColorRGB rgb = new ColorRGB()
+            return new ColorRGB()
             {
                 R = Convert.ToByte(r * 255.0f),
                 G = Convert.ToByte(g * 255.0f),
                 B = Convert.ToByte(b * 255.0f),
                 A = Convert.ToByte(A * 255.0f)
             };
-            return rgb;
         }
 
         /// <summary>
